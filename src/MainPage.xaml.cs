@@ -48,21 +48,21 @@ namespace GroupingExample
             List<List<ChartData>> arrData = new List<List<ChartData>>();
             List<ChartData> listData = new List<ChartData>();
 
-            listData.Add(new ChartData("Service1", ChartData.VALUE, "First", (decimal)15));
-            listData.Add(new ChartData("Service1", ChartData.VALUE, "Second", (decimal)25));
-            listData.Add(new ChartData("Service2", ChartData.VALUE, "First", (decimal)20));
-            listData.Add(new ChartData("Service2", ChartData.VALUE, "Second", (decimal)30));
-            listData.Add(new ChartData("Service3", ChartData.VALUE, "First", (decimal)15));
-            listData.Add(new ChartData("Service3", ChartData.VALUE, "Second", (decimal)25));
+            listData.Add(new ChartData("Service1", ChartData.VALUE, "First", 15));
+            listData.Add(new ChartData("Service1", ChartData.VALUE, "Second", 25));
+            listData.Add(new ChartData("Service2", ChartData.VALUE, "First", 20));
+            listData.Add(new ChartData("Service2", ChartData.VALUE, "Second", 30));
+            listData.Add(new ChartData("Service3", ChartData.VALUE, "First", 15));
+            listData.Add(new ChartData("Service3", ChartData.VALUE, "Second", 25));
             arrData.Add(listData);
 
             listData = new List<ChartData>();
-            listData.Add(new ChartData("Service1", ChartData.VALUE, "Third", (decimal)1));
-            listData.Add(new ChartData("Service1", ChartData.VALUE, "Fourth", (decimal)5));
-            listData.Add(new ChartData("Service2", ChartData.VALUE, "Third", (decimal)2));
-            listData.Add(new ChartData("Service2", ChartData.VALUE, "Fourth", (decimal)6));
-            listData.Add(new ChartData("Service3", ChartData.VALUE, "Third", (decimal)8));
-            listData.Add(new ChartData("Service3", ChartData.VALUE, "Fourth", (decimal)9));
+            listData.Add(new ChartData("Service1", ChartData.VALUE, "Third", 1));
+            listData.Add(new ChartData("Service1", ChartData.VALUE, "Fourth", 5));
+            listData.Add(new ChartData("Service2", ChartData.VALUE, "Third", 2));
+            listData.Add(new ChartData("Service2", ChartData.VALUE, "Fourth", 6));
+            listData.Add(new ChartData("Service3", ChartData.VALUE, "Third", 8));
+            listData.Add(new ChartData("Service3", ChartData.VALUE, "Fourth", 9));
             arrData.Add(listData);
 
             return arrData;
